@@ -12,7 +12,7 @@ public static class GamePlay
     static GameObject player;
     static GameController game;
     static Score score;
-    static HashSet<Collider> touched = new();
+    static HashSet<Collider> touched;
 
     static Collider Place(string tag, float x, float z)
     {
@@ -24,6 +24,7 @@ public static class GamePlay
     static void Build()
     {
         GameObject.scene.Clear();
+        touched = new();
         var ui = new GameObject("Canvas");
         game = ui.AddComponent<GameController>();
         game.gameOverPanel = new GameObject("GameOverPanel");
